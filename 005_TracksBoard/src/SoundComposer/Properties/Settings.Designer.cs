@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using System.CodeDom.Compiler;
+using System.Configuration;
+
+namespace SoundComposer.Properties
+{
+	[CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+	internal sealed partial class Settings : System.Configuration.ApplicationSettingsBase
+	{
+
+		private static Settings defaultInstance = ((Settings)System.Configuration.ApplicationSettingsBase.Synchronized(new Settings()));
+
+		public static Settings Default
+		{
+			get { return defaultInstance; }
+		}
+	}
+}
