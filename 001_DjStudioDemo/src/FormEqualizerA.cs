@@ -107,7 +107,7 @@ namespace DjStudioDemo
 			this.m_tableFrequencies[0] = 100;
 			this.m_tableFrequencies[1] = 300;
 			
-			this.m_tableFrequencies[2] = 400;
+			this.m_tableFrequencies[2] = 800;
 			this.m_tableFrequencies[3] = 1500;
 			this.m_tableFrequencies[4] = 2500;
 			

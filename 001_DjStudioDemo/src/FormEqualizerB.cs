@@ -81,7 +81,7 @@ namespace DjStudioDemo
 		    //Definition of the frequencies table
 			m_tableFrequencies[0] = 100;
 			m_tableFrequencies[1] = 300;
-			m_tableFrequencies[2] = 400;
+			m_tableFrequencies[2] = 800;
 			m_tableFrequencies[3] = 1500;
 			m_tableFrequencies[4] = 2500;
 			m_tableFrequencies[5] = 4300;
