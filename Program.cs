@@ -5,7 +5,7 @@ namespace Studio
 {
 	static class Program
 	{
-		static readonly string[] Parts = { "DjStudioDemo" };
+		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor" };
 
 		[STAThread]
 		static int Main(string[] args)
@@ -26,6 +26,7 @@ namespace Studio
 			switch (part)
 			{
 				case "DjStudioDemo": return new DjStudioDemo.FormMain();
+				case "VideoClipAudioExtractor": return new VideoClipAudioExtractor.Form1();
 				default: return null;
 			}
 		}

@@ -1,0 +1,81 @@
+// Part of the AudioSoundEditor stand-in: runs Debian's ffmpeg, sox and espeak-ng, which do the
+// decoding and encoding that the sound-editing library did.
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace AudioSoundEditor
+{
+	internal static class Media
+	{
+		/// <summary>The parts build Windows paths; the tools take /.</summary>
+		internal static string Path(string strPath)
+		{
+			return "\"" + strPath.Replace('\\', '/').Replace("\"", "\\\"") + "\"";
+		}
+
+		internal static Process Start(string strTool, string strArgs, bool bReadStdout)
+		{
+			ProcessStartInfo info = new ProcessStartInfo(strTool, strArgs);
+			info.UseShellExecute = false;
+			info.RedirectStandardError = true;
+			info.RedirectStandardOutput = bReadStdout;
+			info.RedirectStandardInput = false;
+			info.CreateNoWindow = true;
+			return Process.Start(info);
+		}
+
+		/// <summary>
+		/// Runs a tool to its end and returns its exit code, or -1 when aborted (the tool is killed)
+		/// or missing. Each line of its error output (lines also end at \r, as ffmpeg's progress
+		/// does) goes to onLine.
+		/// </summary>
+		internal static int Run(string strTool, string strArgs, Action<string> onLine, Func<bool> aborted)
+		{
+			Process p;
+			try
+			{
+				p = Start(strTool, strArgs, false);
+			}
+			catch (System.ComponentModel.Win32Exception)
+			{
+				return -1;
+			}
+			StringBuilder line = new StringBuilder();
+			int c;
+			while ((c = p.StandardError.Read()) >= 0)
+			{
+				if (aborted != null && aborted())
+				{
+					try { p.Kill(); } catch (InvalidOperationException) { }
+					p.WaitForExit();
+					return -1;
+				}
+				if (c == '\r' || c == '\n')
+				{
+					if (line.Length > 0 && onLine != null)
+						onLine(line.ToString());
+					line.Length = 0;
+				}
+				else
+					line.Append((char)c);
+			}
+			p.WaitForExit();
+			return p.ExitCode;
+		}
+
+		static readonly Regex s_time = new Regex(@"(?:Duration: |time=)(\d+):(\d+):(\d+(?:\.\d+)?)");
+
+		/// <summary>Reads "Duration: h:m:s" and "time=h:m:s" of ffmpeg's output, in seconds.</summary>
+		internal static double Seconds(string strLine, bool bDuration)
+		{
+			Match m = s_time.Match(strLine);
+			if (!m.Success || m.Value.StartsWith("D") != bDuration)
+				return -1;
+			return int.Parse(m.Groups[1].Value) * 3600 + int.Parse(m.Groups[2].Value) * 60 +
+				double.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture);
+		}
+	}
+}
