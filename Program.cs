@@ -5,7 +5,7 @@ namespace Studio
 {
 	static class Program
 	{
-		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor" };
+		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor", "SoundComposer" };
 
 		[STAThread]
 		static int Main(string[] args)
@@ -27,6 +27,7 @@ namespace Studio
 			{
 				case "DjStudioDemo": return new DjStudioDemo.FormMain();
 				case "VideoClipAudioExtractor": return new VideoClipAudioExtractor.Form1();
+				case "SoundComposer": return new SoundComposer.FormMain();
 				default: return null;
 			}
 		}

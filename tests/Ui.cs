@@ -13,7 +13,7 @@ static class Ui
 	public static readonly List<string> Messages = new List<string>();
 	public static string FileToOpen;
 	public static DialogResult Answer = DialogResult.Yes;
-	public static Func<Form, bool> OnDialog;
+	public static Action<Form> OnDialog;
 	static Timer s_timer;
 	static int s_nFileDialogTicks;
 
@@ -53,8 +53,14 @@ static class Ui
 						if (c is Button && c.Text == "Open")
 							((Button)c).PerformClick();
 				}
-				else if (OnDialog != null && OnDialog(f))
+				else if (OnDialog != null)
+				{
+					// Run after this tick: the handler may open another dialog, which the next
+					// ticks answer.
+					Action<Form> handler = OnDialog;
 					OnDialog = null;
+					f.BeginInvoke(handler, f);
+				}
 			}
 		};
 		s_timer.Start();

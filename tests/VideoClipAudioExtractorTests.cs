@@ -111,7 +111,6 @@ public class VideoClipAudioExtractorTests : IDisposable
 			Ui.Find<ComboBox>(f, "ComboCodecs").SelectedIndex = 1;
 			Ui.Find<ComboBox>(f, "ComboFormats").SelectedIndex = 2;
 			Ui.Click(f, "CommandOK");
-			return true;
 		};
 		Extract(18, -1, Clip);
 		Assert.False(Ui.Find<ComboBox>(form, "comboBoxEncodeModes").Visible);
@@ -124,7 +123,6 @@ public class VideoClipAudioExtractorTests : IDisposable
 			format = Ui.Find<ComboBox>(f, "ComboFormats").SelectedIndex;
 			Ui.Find<ComboBox>(f, "ComboCodecs").SelectedIndex = 3;
 			Ui.Click(f, "CommandCancel");
-			return true;
 		};
 		Extract(18, -1, Clip);
 		Assert.Equal(new[] { 1, 2 }, new[] { codec, format });

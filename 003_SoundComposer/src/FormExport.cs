@@ -151,14 +151,15 @@ namespace SoundComposer
                     m_strExportPathname += ".wav";
                     break;
                 case AudioSoundEditor.enumEncodingFormats.mp3Format:
-                    // MP3 export is limited to two channels. Agreeing only lowers
-                    // m_nResampleChannels to 2, and the downmix depends on that value.
+                    // MP3 export is limited to two channels. Agreeing lowers m_nResampleChannels
+                    // to 2, and the downmix depends on that value; refusing cancels the export.
                     if (this.m_nResampleChannels > 2)
                     {
                         System.Windows.Forms.DialogResult r = System.Windows.Forms.MessageBox.Show("MP3 format doesn't come with multichannel support: do you want to downmix" +
                             " the session to stereo during the exporting phase?", "Export", System.Windows.Forms.MessageBoxButtons.YesNo);
                         if (r == System.Windows.Forms.DialogResult.No)
                         {
+                            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                             return;
                         }
                         else

@@ -198,6 +198,12 @@ namespace AudioSoundEditor
 			return nIndex >= 0 && nIndex < table.Length ? table[nIndex] / (nChannels == 1 ? 2 : 1) : 0;
 		}
 
+		/// <summary>The stand-in's encoder (ffmpeg's WMA 2) writes two channels at most.</summary>
+		internal override void Target(ref int nRate, ref int nChannels)
+		{
+			nChannels = Math.Min(nChannels, 2);
+		}
+
 		internal override string Args()
 		{
 			int bitrate = EncodeMode == enumWmaEncodeModes.CBR ? CBR

@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -64,6 +65,43 @@ namespace AudioSoundEditor
 			}
 			p.WaitForExit();
 			return p.ExitCode;
+		}
+
+		/// <summary>
+		/// Decodes a file with ffmpeg to interleaved float samples at the given rate and channels;
+		/// null when ffmpeg cannot (file missing, not a sound).
+		/// </summary>
+		internal static float[] Decode(string strPathname, int nRate, int nChannels, string strInputOptions = "")
+		{
+			Process p;
+			try
+			{
+				p = Start("ffmpeg", "-nostdin -v error " + strInputOptions + " -i " + Path(strPathname) + " -vn -f f32le -ar " + nRate + " -ac " + nChannels + " pipe:1", true);
+			}
+			catch (System.ComponentModel.Win32Exception)
+			{
+				return null;
+			}
+			p.ErrorDataReceived += (s, e) => { };
+			p.BeginErrorReadLine();
+			MemoryStream data = new MemoryStream();
+			p.StandardOutput.BaseStream.CopyTo(data);
+			p.WaitForExit();
+			if (p.ExitCode != 0 || data.Length == 0)
+				return null;
+			float[] samples = new float[data.Length / 4];
+			Buffer.BlockCopy(data.GetBuffer(), 0, samples, 0, samples.Length * 4);
+			return samples;
+		}
+
+		/// <summary>Writes interleaved float samples to a temporary raw file and returns its path.</summary>
+		internal static string WriteRaw(float[] samples)
+		{
+			string strPath = System.IO.Path.GetTempFileName();
+			byte[] data = new byte[samples.Length * 4];
+			Buffer.BlockCopy(samples, 0, data, 0, data.Length);
+			File.WriteAllBytes(strPath, data);
+			return strPath;
 		}
 
 		static readonly Regex s_time = new Regex(@"(?:Duration: |time=)(\d+):(\d+):(\d+(?:\.\d+)?)");
