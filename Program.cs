@@ -5,7 +5,7 @@ namespace Studio
 {
 	static class Program
 	{
-		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor", "SoundComposer" };
+		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor", "SoundComposer", "SpectrumEnhanced" };
 
 		[STAThread]
 		static int Main(string[] args)
@@ -28,6 +28,7 @@ namespace Studio
 				case "DjStudioDemo": return new DjStudioDemo.FormMain();
 				case "VideoClipAudioExtractor": return new VideoClipAudioExtractor.Form1();
 				case "SoundComposer": return new SoundComposer.FormMain();
+				case "SpectrumEnhanced": return new SpectrumEnhanced.FormMain();
 				default: return null;
 			}
 		}
