@@ -5,7 +5,7 @@ namespace Studio
 {
 	static class Program
 	{
-		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor", "SoundComposer", "SpectrumEnhanced" };
+		static readonly string[] Parts = { "DjStudioDemo", "VideoClipAudioExtractor", "SoundComposer", "SpectrumEnhanced", "TracksBoard" };
 
 		[STAThread]
 		static int Main(string[] args)
@@ -29,6 +29,7 @@ namespace Studio
 				case "VideoClipAudioExtractor": return new VideoClipAudioExtractor.Form1();
 				case "SoundComposer": return new SoundComposer.FormMain();
 				case "SpectrumEnhanced": return new SpectrumEnhanced.FormMain();
+				case "TracksBoard": return new TracksBoard.FormMain();
 				default: return null;
 			}
 		}

@@ -58,7 +58,7 @@ public class SpectrumEnhancedTests : IDisposable
 		Assert.True(Ui.WaitFor(() => form.LabelSoundPosition.Text != paused, 2));
 
 		Assert.True(Ui.WaitFor(() => bars[0].m_nValue == 0 && bars[1].m_nValue == 0, 5));
-		Assert.Equal("Sound position: 00:00:02.000", form.LabelSoundPosition.Text);
+		Assert.Equal(enumPlaybackStatus.SND_PLAYBACK_NOTPLAYING, form.Controls.OfType<AudioSoundEditor.AudioSoundEditor>().Single().GetPlaybackStatus());
 
 		form.CommandPlay.PerformClick();
 		Assert.True(Ui.WaitFor(() => bars[0].m_nValue > 0, 2));

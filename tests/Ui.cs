@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -29,10 +30,10 @@ static class Ui
 		s_timer = new Timer { Interval = 50 };
 		s_timer.Tick += (s, e) =>
 		{
-			foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+			// Only the last modal window opened takes input, as for a user.
+			Form f = Application.OpenForms.Cast().LastOrDefault(form => form.Modal && form.Visible);
+			if (f != null)
 			{
-				if (!f.Modal || !f.Visible)
-					continue;
 				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				if (text != null)
 				{
@@ -43,7 +44,7 @@ static class Ui
 				{
 					// Mono's file dialog fills its view first: typing before that hangs it.
 					if (++s_nFileDialogTicks < 20)
-						continue;
+						return;
 					s_nFileDialogTicks = 0;
 					foreach (Control c in f.Controls)
 						if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)

@@ -590,9 +590,11 @@ namespace TracksBoard
 
 				if (error == enumErrorCodes.eErrorNone)
 				{
-					// nRet carries the id of the new item, so the mute and speaker calls below
-					// target it.
+					// nRet carries the id of the new item, so the amplitude, mute and speaker calls
+					// below target it.
 					m_nUniqueId = nRet;
+
+					audioSoundEditor1.DisplayTracksBoard.ItemAmplitudeSet(m_nUniqueId, fAmplitude, false);
 					
 					// Muting
 					audioSoundEditor1.DisplayTracksBoard.ItemMuteStateSet(m_nUniqueId, 

@@ -42,8 +42,13 @@ namespace AudioSoundEditor
 
 		volatile bool m_bExtractAbort;
 
+		public readonly DisplayTracksBoardMan DisplayTracksBoard;
+		public readonly EffectsMan Effects;
+
 		public AudioSoundEditor()
 		{
+			DisplayTracksBoard = new DisplayTracksBoardMan(this);
+			Effects = new EffectsMan(this);
 			Visible = false;
 		}
 

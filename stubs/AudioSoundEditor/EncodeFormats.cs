@@ -251,6 +251,41 @@ namespace AudioSoundEditor
 		}
 	}
 
+	/// <summary>Opus is written at 48000 Hz, the rate its encoder takes.</summary>
+	public class OpusFormat : EncodeFormat<enumOpusEncodeModes>
+	{
+		internal OpusFormat() : base(new[] { "Constant bitrate (CBR)", "" }, new[] { "Variable bitrate (VBR)", "" })
+		{
+		}
+
+		public int Bitrate { get; set; } = 64000;
+
+		internal override void Target(ref int nRate, ref int nChannels)
+		{
+			nRate = 48000;
+		}
+
+		internal override string Args()
+		{
+			return "-f opus -c:a libopus -b:a " + Bitrate + (EncodeMode == enumOpusEncodeModes.CBR ? " -vbr off" : " -vbr on");
+		}
+	}
+
+	/// <summary>AAC+ (HE-AAC) has no encoder here: it is written as AAC in an MP4 (.m4a) file.</summary>
+	public class AacPlusFormat : EncodeFormat<enumAacPlusEncodeModes>
+	{
+		internal AacPlusFormat() : base(new[] { "Constant bitrate (CBR)", "" })
+		{
+		}
+
+		public int CBR { get; set; } = 128000;
+
+		internal override string Args()
+		{
+			return "-f ipod -c:a aac -b:a " + CBR;
+		}
+	}
+
 	/// <summary>ACM (Windows' codecs) stands in with the codecs ffmpeg writes into WAV.</summary>
 	public class AcmFormat : EncodeFormat<enumAcmEncodeModes>
 	{
@@ -347,6 +382,8 @@ namespace AudioSoundEditor
 		public readonly EncodeFormat<enumFLACEncodeModes> FLAC = new EncodeFormat<enumFLACEncodeModes>(
 			new[] { "Compression, 16 bit", "-f flac -c:a flac -sample_fmt s16" }, new[] { "Compression, 24 bit", "-f flac -c:a flac -sample_fmt s32 -bits_per_raw_sample 24" });
 		public readonly AcmFormat ACM = new AcmFormat();
+		public readonly OpusFormat OPUS = new OpusFormat();
+		public readonly AacPlusFormat AACPlus = new AacPlusFormat();
 
 		static string[][] Concat(string[][] first, params string[][] rest)
 		{
@@ -381,6 +418,8 @@ namespace AudioSoundEditor
 					case enumEncodingFormats.RAW: return RAW;
 					case enumEncodingFormats.FLAC: return FLAC;
 					case enumEncodingFormats.ACM: return ACM;
+					case enumEncodingFormats.OPUS: return OPUS;
+					case enumEncodingFormats.AACPLUS: return AACPlus;
 					default: return WAV;
 				}
 			}

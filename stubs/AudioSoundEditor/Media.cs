@@ -14,7 +14,12 @@ namespace AudioSoundEditor
 		/// <summary>The parts build Windows paths; the tools take /.</summary>
 		internal static string Path(string strPath)
 		{
-			return "\"" + strPath.Replace('\\', '/').Replace("\"", "\\\"") + "\"";
+			return Quote(strPath.Replace('\\', '/'));
+		}
+
+		internal static string Quote(string strText)
+		{
+			return "\"" + strText.Replace("\"", "\\\"") + "\"";
 		}
 
 		internal static Process Start(string strTool, string strArgs, bool bReadStdout)
@@ -71,12 +76,12 @@ namespace AudioSoundEditor
 		/// Decodes a file with ffmpeg to interleaved float samples at the given rate and channels;
 		/// null when ffmpeg cannot (file missing, not a sound).
 		/// </summary>
-		internal static float[] Decode(string strPathname, int nRate, int nChannels, string strInputOptions = "")
+		internal static float[] Decode(string strPathname, int nRate, int nChannels, string strInputOptions = "", string strFilter = "")
 		{
 			Process p;
 			try
 			{
-				p = Start("ffmpeg", "-nostdin -v error " + strInputOptions + " -i " + Path(strPathname) + " -vn -f f32le -ar " + nRate + " -ac " + nChannels + " pipe:1", true);
+				p = Start("ffmpeg", "-nostdin -v error " + strInputOptions + " -i " + Path(strPathname) + " -vn " + strFilter + " -f f32le -ar " + nRate + " -ac " + nChannels + " pipe:1", true);
 			}
 			catch (System.ComponentModel.Win32Exception)
 			{
@@ -92,6 +97,23 @@ namespace AudioSoundEditor
 			float[] samples = new float[data.Length / 4];
 			Buffer.BlockCopy(data.GetBuffer(), 0, samples, 0, samples.Length * 4);
 			return samples;
+		}
+
+		/// <summary>The channels of a file's first audio stream, as ffprobe reads them; 0 when it cannot.</summary>
+		internal static int Channels(string strPathname)
+		{
+			try
+			{
+				Process p = Start("ffprobe", "-v error -select_streams a:0 -show_entries stream=channels -of csv=p=0 " + Path(strPathname), true);
+				string text = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				int nChannels;
+				return int.TryParse(text.Trim(), out nChannels) ? nChannels : 0;
+			}
+			catch (System.ComponentModel.Win32Exception)
+			{
+				return 0;
+			}
 		}
 
 		/// <summary>Writes interleaved float samples to a temporary raw file and returns its path.</summary>
