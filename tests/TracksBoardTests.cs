@@ -121,14 +121,16 @@ public class TracksBoardTests : IDisposable
 	public void SpeechDialogRefusesNoTextAndEditsKeepTheirValues()
 	{
 		NewSession(3, 6);
-		Form dialog = null;
+		bool bStillOpen = false;
 		Open(form.CommandAddSpeech, f =>
 		{
-			dialog = f;
 			((FormSpeech)f).TextSpeechString.Text = "";
 			((FormSpeech)f).CommandOK.PerformClick();
+			bStillOpen = f.Visible;
+			((FormSpeech)f).CommandCancel.PerformClick();
 		});
 		Assert.Equal("Please enter a string of text to speech or a pathname", Ui.Messages.Single());
+		Assert.True(bStillOpen);
 		Assert.Empty(form.ListItems.Items);
 
 		AddSpeech("Loud and clear", false, 500, "OptionCenter1");
@@ -284,6 +286,7 @@ public class TracksBoardTests : IDisposable
 			v.CommandOK.PerformClick();
 		});
 		Assert.Equal(new[] { "Left X: 33", "Left Y: 100" }, labels);
+		Assert.True(Rms(Export(0), 1, 0.25, 0.05) < levels["OptionFadeCosine"] * 0.7);   // the dragged handle makes the fade fall early
 	}
 
 	/// <summary>What a user's drag does in a control: press, move, release.</summary>

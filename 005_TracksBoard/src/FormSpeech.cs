@@ -188,7 +188,7 @@ namespace TracksBoard
             // 
             this.CommandOK.BackColor = System.Drawing.SystemColors.Control;
             this.CommandOK.Cursor = System.Windows.Forms.Cursors.Default;
-            this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.CommandOK.ForeColor = System.Drawing.SystemColors.ControlText;
             this.CommandOK.Location = new System.Drawing.Point(219, 313);
             this.CommandOK.Name = "CommandOK";
@@ -581,9 +581,9 @@ namespace TracksBoard
 				else
 				{
 					MessageBox.Show("Please enter a string of text to speech or a pathname");
-					// CommandOK has DialogResult.OK, which would close the form when the handler
-					// returns; resetting it to None keeps the dialog open so the user can correct
-					// the input.
+					// CommandOK carries no DialogResult, so the form stays open here and the user can
+					// correct the input; only a saved item closes it with OK (under Mono a button's
+					// DialogResult closes the form before its Click handler runs).
 					this.DialogResult= System.Windows.Forms.DialogResult.None;
 					return;
 				}
@@ -662,7 +662,7 @@ namespace TracksBoard
 				audioSoundEditor1.DisplayTracksBoard.ItemSpeakerSet(m_nUniqueId, m_nSpeaker);
 			}
 			
-			this.Close();
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 		}
 		void CommandCancel_Click(System.Object sender, System.EventArgs e)
 		{

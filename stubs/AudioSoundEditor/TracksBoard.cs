@@ -195,10 +195,11 @@ namespace AudioSoundEditor
 		public enumErrorCodes ItemSoundFileRawAdd(string strFriendlyName, int nTrack, string strPathname, enumRAWEncodeModes nMode, int nSamplerate, int nChannels,
 			bool bBigEndian, int nOffsetMs, ref int nUniqueId)
 		{
-			EncodeFormatsMan formats = new EncodeFormatsMan();
-			if ((int)nMode < 0 || (int)nMode >= formats.RAW.m_modes.Length || nChannels < 1 || nChannels > 2 || nSamplerate <= 0)
+			string[][] modes = m_editor.EncodeFormats.RAW.m_modes;
+			if ((int)nMode < 0 || (int)nMode >= modes.Length || nChannels < 1 || nChannels > 2 || nSamplerate <= 0)
 				return enumErrorCodes.ERR_INVALID_PARAMETER;
-			string format = formats.RAW.m_modes[(int)nMode][1].Split(' ')[1];
+			// The RAW encoder's mode names the sample format it writes: "-f s16le ..."
+			string format = modes[(int)nMode][1].Split(' ')[1];
 			if (bBigEndian)
 				format = format.Replace("le", "be");
 			string options = "-f " + format + " -ar " + nSamplerate + " -ac " + nChannels;
