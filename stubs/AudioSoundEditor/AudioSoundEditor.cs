@@ -76,13 +76,13 @@ namespace AudioSoundEditor
 			string args = format.Args();
 			bool bSox = args.StartsWith("sox ");
 			string output = strOutput.Replace('\\', '/');
-			string target = bSox ? Path.GetTempFileName() + ".wav" : output;
+			string target = bSox ? Path.GetTempFileName() : output;
 			bool bAudio = false;
 			int rc = Media.Run("ffmpeg", "-nostdin -y -hide_banner " + strInputArgs + " -vn -sn -dn -ar " + nRate + " -ac " + nChannels + " " +
 				(bSox ? "-f wav -c:a pcm_s32le" : args) + " " + Media.Path(target),
 				line => { bAudio |= line.Contains("Audio:"); if (onLine != null) onLine(line); }, aborted);
 			if (rc == 0 && bSox)
-				rc = Media.Run("sox", Media.Path(target) + " " + args.Substring(4) + " " + Media.Path(output), null, aborted);
+				rc = Media.Run("sox", "-t wav " + Media.Path(target) + " " + args.Substring(4) + " " + Media.Path(output), null, aborted);
 			if (bSox)
 				File.Delete(target);
 			if (rc == 0)

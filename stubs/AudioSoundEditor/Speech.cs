@@ -63,7 +63,7 @@ namespace AudioSoundEditor
 		{
 			if (nVoice < 0 || nVoice >= Voices().Count || (bIsFile && !File.Exists(strText.Replace('\\', '/'))))
 				return null;
-			string wav = Path.GetTempFileName() + ".wav";
+			string wav = Path.GetTempFileName();
 			string args = "-v " + Voices()[nVoice][4] + " -w " + Media.Path(wav) + " " + (bIsFile ? "-f " + Media.Path(strText) : "-- " + Media.Quote(strText));
 			return Media.Run("espeak-ng", args, null, null) == 0 ? wav : null;
 		}
