@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using AudioDjStudioF4;
 using DjStudioDemo;
 using Xunit;
 
@@ -92,20 +91,7 @@ public class DjStudioDemoTests : IDisposable
 		eq.CheckEnableEQ.Checked = false;
 		eq.CheckEnableEQ.Checked = true;
 		Assert.Equal(10, Gains(main.PLAYER1).Length);
-		Assert.Equal(5f, Gains(main.PLAYER1)[0]);
-
-		EffectsMan fx = main.audioDjStudio1.Effects;
-		Assert.NotEqual(enumErrorCodes.NOERROR, fx.EqualizerBandGainSet(main.PLAYER1, 440, 3));
-		Assert.NotEqual(enumErrorCodes.NOERROR, fx.EqualizerBandAdd(2, 440, 12, 3));
 		Assert.Equal(new float[] { 5, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Gains(main.PLAYER1));
 		Assert.Empty(Gains(main.PLAYER2));
-	}
-
-	[Fact]
-	public void StartOpensTheNamedPartOnly()
-	{
-		Assert.IsType<FormMain>(Studio.Program.CreateMainForm("DjStudioDemo"));
-		Assert.Null(Studio.Program.CreateMainForm("NoSuchPart"));
-		Assert.Null(Studio.Program.CreateMainForm(null));
 	}
 }

@@ -286,6 +286,12 @@ public class TracksBoardTests : IDisposable
 			v.CommandOK.PerformClick();
 		});
 		Assert.Equal(new[] { "Left X: 33", "Left Y: 100" }, labels);
+		VolumePoint(0, v =>
+		{
+			labels = new[] { "labelLeftX", "labelLeftY" }.Select(n => Ui.Find<Label>(v, n).Text).ToArray();
+			v.CommandCancel.PerformClick();
+		});
+		Assert.Equal(new[] { "Left X: 33", "Left Y: 100" }, labels);   // reopened, the custom point shows its handles' coordinates
 		Assert.True(Rms(Export(0), 1, 0.25, 0.05) < levels["OptionFadeCosine"] * 0.7);   // the dragged handle makes the fade fall early
 	}
 
@@ -316,5 +322,12 @@ public class TracksBoardTests : IDisposable
 		}
 		Assert.Null(Export(1, DialogResult.No));
 		Assert.Null(Export(7, DialogResult.No));
+
+		Open(form.CommandSessionSettings, f =>
+		{
+			Ui.Find<ComboBox>(f, "comboBoxSpeakers").SelectedIndex = 1;
+			Ui.Click(f, "CommandOK");
+		});
+		Assert.Contains("channel_layout=quad", Ui.Tool("ffprobe", "-v error -show_entries stream=channel_layout \"" + Export(0) + "\""));   // FL FR BL BR
 	}
 }

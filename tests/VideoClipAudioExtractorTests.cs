@@ -108,9 +108,9 @@ public class VideoClipAudioExtractorTests : IDisposable
 		string wav = Output(".wav");
 		Ui.OnDialog = f =>
 		{
-			Ui.Find<ComboBox>(f, "ComboCodecs").SelectedIndex = 1;
-			Ui.Find<ComboBox>(f, "ComboFormats").SelectedIndex = 2;
-			Ui.Click(f, "CommandOK");
+			Ui.Find<ComboBox>(f, "comboBoxCodecs").SelectedIndex = 1;
+			Ui.Find<ComboBox>(f, "comboBoxFormats").SelectedIndex = 2;
+			Ui.Click(f, "buttonOK");
 		};
 		Extract(18, -1, Clip);
 		Assert.False(Ui.Find<ComboBox>(form, "comboBoxEncodeModes").Visible);
@@ -119,10 +119,10 @@ public class VideoClipAudioExtractorTests : IDisposable
 		int codec = -1, format = -1;
 		Ui.OnDialog = f =>
 		{
-			codec = Ui.Find<ComboBox>(f, "ComboCodecs").SelectedIndex;
-			format = Ui.Find<ComboBox>(f, "ComboFormats").SelectedIndex;
-			Ui.Find<ComboBox>(f, "ComboCodecs").SelectedIndex = 3;
-			Ui.Click(f, "CommandCancel");
+			codec = Ui.Find<ComboBox>(f, "comboBoxCodecs").SelectedIndex;
+			format = Ui.Find<ComboBox>(f, "comboBoxFormats").SelectedIndex;
+			Ui.Find<ComboBox>(f, "comboBoxCodecs").SelectedIndex = 3;
+			Ui.Click(f, "buttonCancel");
 		};
 		Extract(18, -1, Clip);
 		Assert.Equal(new[] { 1, 2 }, new[] { codec, format });
@@ -133,17 +133,27 @@ public class VideoClipAudioExtractorTests : IDisposable
 	public void AbortAndAFileWithoutAudioEndInTheirMessages()
 	{
 		string longClip = Ui.Media("long.mp4", "-f lavfi -i color=size=16x16:rate=1 -f lavfi -i sine=frequency=440 -t 900 -c:v mpeg4 -c:a aac");
-		string mp3 = Output(".mp3");
 		Label label = Ui.Find<Label>(form, "labelExtracting");
-		Ui.Find<ComboBox>(form, "comboBoxOutputFormats").SelectedIndex = 1;
-		Ui.FileToOpen = longClip;
-		Ui.Click(form, "buttonLoadVideo");
-		Assert.True(Ui.WaitFor(() => label.Visible && label.Text != "Extracting audio track: 0%"));
-		Assert.True(Ui.Find<ProgressBar>(form, "progressBar1").Value > 0);
-		Ui.Click(form, "buttonAbort");
-		Assert.True(Ui.WaitFor(() => Ui.Messages.Count > 0));
-		Assert.Equal("Audio track extraction aborted by the user", Ui.Messages[0]);
-		Assert.False(File.Exists(mp3));
+		// MP3 is aborted while ffmpeg runs; NIST once ffmpeg is (nearly) done, while sox writes the file.
+		var aborts = new[]
+		{
+			Tuple.Create(1, ".mp3", (Func<bool>)(() => label.Text != "Extracting audio track: 0%")),
+			Tuple.Create(10, ".wav", (Func<bool>)(() => label.Text.EndsWith(" 99%") || label.Text.EndsWith(" 100%"))),
+		};
+		foreach (var abort in aborts)
+		{
+			string path = Output(abort.Item2);
+			int n = Ui.Messages.Count;
+			Ui.Find<ComboBox>(form, "comboBoxOutputFormats").SelectedIndex = abort.Item1;
+			Ui.FileToOpen = longClip;
+			Ui.Click(form, "buttonLoadVideo");
+			Assert.True(Ui.WaitFor(() => label.Visible && abort.Item3(), 120));
+			Assert.True(Ui.Find<ProgressBar>(form, "progressBar1").Value > 0);
+			Ui.Click(form, "buttonAbort");
+			Assert.True(Ui.WaitFor(() => Ui.Messages.Count > n));
+			Assert.Equal("Audio track extraction aborted by the user", Ui.Messages[n]);
+			Assert.False(File.Exists(path));
+		}
 
 		string noAudio = Ui.Media("noaudio.mp4", "-f lavfi -i testsrc=size=160x120:rate=10 -t 2 -c:v mpeg4");
 		Assert.Equal("Audio track extraction failed due to error ERR_CANNOT_DECODE", Extract(0, 0, noAudio));

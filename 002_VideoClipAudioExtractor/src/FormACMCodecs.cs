@@ -17,10 +17,10 @@ namespace VideoClipAudioExtractor
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Label labelCodec;
 		private System.Windows.Forms.Label labelFormat;
-		private System.Windows.Forms.ComboBox ComboCodecs;
-		private System.Windows.Forms.ComboBox ComboFormats;
-		private System.Windows.Forms.Button CommandOK;
-		private System.Windows.Forms.Button CommandCancel;
+		private System.Windows.Forms.ComboBox comboBoxCodecs;
+		private System.Windows.Forms.ComboBox comboBoxFormats;
+		private System.Windows.Forms.Button buttonOK;
+		private System.Windows.Forms.Button buttonCancel;
 
 		public FormACMCodecs()
 		{
@@ -40,10 +40,10 @@ namespace VideoClipAudioExtractor
 		{
 			this.labelCodec = new System.Windows.Forms.Label();
 			this.labelFormat = new System.Windows.Forms.Label();
-			this.ComboCodecs = new System.Windows.Forms.ComboBox();
-			this.ComboFormats = new System.Windows.Forms.ComboBox();
-			this.CommandOK = new System.Windows.Forms.Button();
-			this.CommandCancel = new System.Windows.Forms.Button();
+			this.comboBoxCodecs = new System.Windows.Forms.ComboBox();
+			this.comboBoxFormats = new System.Windows.Forms.ComboBox();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// labelCodec
@@ -53,14 +53,14 @@ namespace VideoClipAudioExtractor
 			this.labelCodec.Size = new System.Drawing.Size(256, 16);
 			this.labelCodec.Text = "ACM codec";
 			// 
-			// ComboCodecs
+			// comboBoxCodecs
 			// 
-			this.ComboCodecs.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.ComboCodecs.Location = new System.Drawing.Point(16, 36);
-			this.ComboCodecs.Name = "ComboCodecs";
-			this.ComboCodecs.Size = new System.Drawing.Size(256, 21);
-			this.ComboCodecs.TabIndex = 0;
-			this.ComboCodecs.SelectedIndexChanged += new System.EventHandler(this.ComboCodecs_SelectedIndexChanged);
+			this.comboBoxCodecs.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBoxCodecs.Location = new System.Drawing.Point(16, 36);
+			this.comboBoxCodecs.Name = "comboBoxCodecs";
+			this.comboBoxCodecs.Size = new System.Drawing.Size(256, 21);
+			this.comboBoxCodecs.TabIndex = 0;
+			this.comboBoxCodecs.SelectedIndexChanged += new System.EventHandler(this.comboBoxCodecs_SelectedIndexChanged);
 			// 
 			// labelFormat
 			// 
@@ -69,43 +69,43 @@ namespace VideoClipAudioExtractor
 			this.labelFormat.Size = new System.Drawing.Size(256, 16);
 			this.labelFormat.Text = "Codec format";
 			// 
-			// ComboFormats
+			// comboBoxFormats
 			// 
-			this.ComboFormats.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.ComboFormats.Location = new System.Drawing.Point(16, 88);
-			this.ComboFormats.Name = "ComboFormats";
-			this.ComboFormats.Size = new System.Drawing.Size(256, 21);
-			this.ComboFormats.TabIndex = 1;
+			this.comboBoxFormats.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBoxFormats.Location = new System.Drawing.Point(16, 88);
+			this.comboBoxFormats.Name = "comboBoxFormats";
+			this.comboBoxFormats.Size = new System.Drawing.Size(256, 21);
+			this.comboBoxFormats.TabIndex = 1;
 			// 
-			// CommandOK
+			// buttonOK
 			// 
-			this.CommandOK.Location = new System.Drawing.Point(40, 128);
-			this.CommandOK.Name = "CommandOK";
-			this.CommandOK.Size = new System.Drawing.Size(96, 28);
-			this.CommandOK.TabIndex = 2;
-			this.CommandOK.Text = "OK";
-			this.CommandOK.Click += new System.EventHandler(this.CommandOK_Click);
+			this.buttonOK.Location = new System.Drawing.Point(40, 128);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(96, 28);
+			this.buttonOK.TabIndex = 2;
+			this.buttonOK.Text = "OK";
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
-			// CommandCancel
+			// buttonCancel
 			// 
-			this.CommandCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.CommandCancel.Location = new System.Drawing.Point(152, 128);
-			this.CommandCancel.Name = "CommandCancel";
-			this.CommandCancel.Size = new System.Drawing.Size(96, 28);
-			this.CommandCancel.TabIndex = 3;
-			this.CommandCancel.Text = "Cancel";
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(152, 128);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(96, 28);
+			this.buttonCancel.TabIndex = 3;
+			this.buttonCancel.Text = "Cancel";
 			// 
 			// FormACMCodecs
 			// 
-			this.AcceptButton = this.CommandOK;
-			this.CancelButton = this.CommandCancel;
+			this.AcceptButton = this.buttonOK;
+			this.CancelButton = this.buttonCancel;
 			this.ClientSize = new System.Drawing.Size(288, 172);
 			this.Controls.Add(this.labelCodec);
-			this.Controls.Add(this.ComboCodecs);
+			this.Controls.Add(this.comboBoxCodecs);
 			this.Controls.Add(this.labelFormat);
-			this.Controls.Add(this.ComboFormats);
-			this.Controls.Add(this.CommandOK);
-			this.Controls.Add(this.CommandCancel);
+			this.Controls.Add(this.comboBoxFormats);
+			this.Controls.Add(this.buttonOK);
+			this.Controls.Add(this.buttonCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -120,25 +120,25 @@ namespace VideoClipAudioExtractor
 		private void FormACMCodecs_Load(object sender, System.EventArgs e)
 		{
 			for (short i = 0; i < m_editor.EncodeFormats.ACM.GetCodecsCount(); i++)
-				ComboCodecs.Items.Add(m_editor.EncodeFormats.ACM.GetCodecDesc(i));
-			ComboCodecs.SelectedIndex = m_ACMCodec;
-			ComboFormats.SelectedIndex = m_ACMCodecFormat;
+				comboBoxCodecs.Items.Add(m_editor.EncodeFormats.ACM.GetCodecDesc(i));
+			comboBoxCodecs.SelectedIndex = m_ACMCodec;
+			comboBoxFormats.SelectedIndex = m_ACMCodecFormat;
 		}
 
 		/// <summary>Lists the chosen codec's formats, from the first.</summary>
-		private void ComboCodecs_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void comboBoxCodecs_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			short nCodec = (short)ComboCodecs.SelectedIndex;
-			ComboFormats.Items.Clear();
+			short nCodec = (short)comboBoxCodecs.SelectedIndex;
+			comboBoxFormats.Items.Clear();
 			for (short i = 0; i < m_editor.EncodeFormats.ACM.GetCodecFormatsCount(nCodec); i++)
-				ComboFormats.Items.Add(m_editor.EncodeFormats.ACM.GetCodecFormatDesc(nCodec, i));
-			ComboFormats.SelectedIndex = 0;
+				comboBoxFormats.Items.Add(m_editor.EncodeFormats.ACM.GetCodecFormatDesc(nCodec, i));
+			comboBoxFormats.SelectedIndex = 0;
 		}
 
-		private void CommandOK_Click(object sender, System.EventArgs e)
+		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
-			m_ACMCodec = (short)ComboCodecs.SelectedIndex;
-			m_ACMCodecFormat = (short)ComboFormats.SelectedIndex;
+			m_ACMCodec = (short)comboBoxCodecs.SelectedIndex;
+			m_ACMCodecFormat = (short)comboBoxFormats.SelectedIndex;
 			this.DialogResult = DialogResult.OK;
 		}
 	}

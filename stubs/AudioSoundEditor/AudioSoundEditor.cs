@@ -67,18 +67,20 @@ namespace AudioSoundEditor
 
 		/// <summary>
 		/// Decodes what strInputArgs names with ffmpeg and writes it at the rate and channels (or
-		/// those the format fixes) with the settings of EncodeFormats.FormatToUse.
+		/// those the format fixes) with the settings of EncodeFormats.FormatToUse; the channels take
+		/// strLayout, where given, unless the format fixes their number.
 		/// </summary>
-		internal enumErrorCodes Encode(string strInputArgs, int nRate, int nChannels, string strOutput, Action<string> onLine, Func<bool> aborted)
+		internal enumErrorCodes Encode(string strInputArgs, int nRate, int nChannels, string strOutput, Action<string> onLine, Func<bool> aborted, string strLayout = null)
 		{
 			EncodeFormatBase format = EncodeFormats.Current;
+			int nAsked = nChannels;
 			format.Target(ref nRate, ref nChannels);
 			string args = format.Args();
 			bool bSox = args.StartsWith("sox ");
 			string output = strOutput.Replace('\\', '/');
 			string target = bSox ? Path.GetTempFileName() : output;
 			bool bAudio = false;
-			int rc = Media.Run("ffmpeg", "-nostdin -y -hide_banner " + strInputArgs + " -vn -sn -dn -ar " + nRate + " -ac " + nChannels + " " +
+			int rc = Media.Run("ffmpeg", "-nostdin -y -hide_banner " + strInputArgs + " -vn -sn -dn -ar " + nRate + (strLayout != null && nChannels == nAsked ? " -ch_layout " + strLayout : " -ac " + nChannels) + " " +
 				(bSox ? "-f wav -c:a pcm_s32le" : args) + " " + Media.Path(target),
 				line => { bAudio |= line.Contains("Audio:"); if (onLine != null) onLine(line); }, aborted);
 			if (rc == 0 && bSox)

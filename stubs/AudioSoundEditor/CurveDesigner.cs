@@ -99,6 +99,12 @@ namespace AudioSoundEditor
 			m_points[m_nDragging * 2] = (short)Math.Max(0, Math.Min(100, e.X * 100 / Math.Max(1, Width - 1)));
 			m_points[m_nDragging * 2 + 1] = m_settings.bFadeIn ? (short)(100 - y) : y;
 			Invalidate();
+			RaiseChanged();
+		}
+
+		/// <summary>Reports the points, as a drag and SetPoints do.</summary>
+		internal void RaiseChanged()
+		{
 			m_editor.RaiseVolumeCurveDesignerChanged(new VolumeCurveDesignerChangedEventArgs
 				{ nDesignerId = m_nId, nLeftX = m_points[0], nLeftY = m_points[1], nRightX = m_points[2], nRightY = m_points[3] });
 		}
@@ -172,7 +178,7 @@ namespace AudioSoundEditor
 
 		public enumErrorCodes SetPoints(int nDesignerId, short nLeftX, short nLeftY, short nRightX, short nRightY)
 		{
-			return With(nDesignerId, d => d.m_points = new[] { nLeftX, nLeftY, nRightX, nRightY });
+			return With(nDesignerId, d => { d.m_points = new[] { nLeftX, nLeftY, nRightX, nRightY }; d.RaiseChanged(); });
 		}
 
 		public enumErrorCodes GetPoints(int nDesignerId, ref short nLeftX, ref short nLeftY, ref short nRightX, ref short nRightY)

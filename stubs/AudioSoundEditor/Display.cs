@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace AudioSoundEditor
 {
-	public enum enumGraphicBarOrientations { GBO_HORIZONTALRIGHT, GBO_HORIZONTALLEFT, GBO_VERTICALUP, GBO_VERTICALDOWN }
+	public enum enumGraphicBarOrientations { GBO_VERTICALUP }
 
 	public struct GRAPHIC_BAR_SETTINGS
 	{
@@ -56,16 +56,8 @@ namespace AudioSoundEditor
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			double share = m_nMax > m_nMin ? Math.Max(0, Math.Min(1, (double)(m_nValue - m_nMin) / (m_nMax - m_nMin))) : 0;
-			int w = (int)(Width * share), h = (int)(Height * share);
-			Rectangle fill;
-			switch (m_settings.nOrientation)
-			{
-				case enumGraphicBarOrientations.GBO_VERTICALUP: fill = new Rectangle(0, Height - h, Width, h); break;
-				case enumGraphicBarOrientations.GBO_VERTICALDOWN: fill = new Rectangle(0, 0, Width, h); break;
-				case enumGraphicBarOrientations.GBO_HORIZONTALLEFT: fill = new Rectangle(Width - w, 0, w, Height); break;
-				default: fill = new Rectangle(0, 0, w, Height); break;
-			}
-			e.Graphics.FillRectangle(Brushes.Lime, fill);
+			int h = (int)(Height * share);
+			e.Graphics.FillRectangle(Brushes.Lime, new Rectangle(0, Height - h, Width, h));
 		}
 	}
 

@@ -18,7 +18,7 @@ namespace AudioSoundEditor
 
 	public enum enumWavEncodeModes { NoTag = 0, WAVPCM = NoTag, PCM8Bit, PCM24Bit, PCM32Bit, Float32Bit, ALaw, ULaw, ImaAdpcm, MsAdpcm }
 	public enum enumMp3EncodeModes { Preset, CBR, ABR, Custom }
-	public enum enumMp3EncodePresets { Standard, Medium, Extreme, Insane, Fair, Stereo }
+	public enum enumMp3EncodePresets { Standard, Fair, Stereo }
 	public enum enumMp2EncodeModes { CBR, Custom }
 	public enum enumWmaEncodeModes { CBR = 0, BitrateFixedCBR = CBR, QualityVBR, Profile }
 	public enum enumOggEncodeModes { QualityBased = 0, VBR = QualityBased, Bitrate, Custom }
@@ -114,7 +114,7 @@ namespace AudioSoundEditor
 
 	public class Mp3Format : EncodeFormat<enumMp3EncodeModes>
 	{
-		static readonly string[] s_presets = { "-q:a 2", "-q:a 4", "-q:a 0", "-b:a 320k", "-q:a 6", "-q:a 2 -joint_stereo 0" };
+		static readonly string[] s_presets = { "-q:a 2", "-q:a 6", "-q:a 2 -joint_stereo 0" };
 		// MPEG-1, MPEG-2 and MPEG-2.5 Layer III bitrates (kbit/s)
 		static readonly int[] s_mpeg1 = { 32, 40, 48, 56, 64, 80, 96, 112, 128, 160, 192, 224, 256, 320 };
 		static readonly int[] s_mpeg2 = { 8, 16, 24, 32, 40, 48, 56, 64, 80, 96, 112, 128, 144, 160 };

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 
 namespace AudioSoundEditor
 {
@@ -34,13 +35,15 @@ namespace AudioSoundEditor
 		}
 
 		/// <summary>
-		/// Runs a tool to its end and returns its exit code, or -1 when aborted (the tool is killed)
-		/// or missing. Each line of its error output (lines also end at \r, as ffmpeg's progress
-		/// does) goes to onLine.
+		/// Runs a tool to its end and returns its exit code, or -1 when aborted (before it starts,
+		/// or while it runs: the tool is killed) or missing. Each line of its error output (lines
+		/// also end at \r, as ffmpeg's progress does) goes to onLine.
 		/// </summary>
 		internal static int Run(string strTool, string strArgs, Action<string> onLine, Func<bool> aborted)
 		{
 			Process p;
+			if (aborted != null && aborted())
+				return -1;
 			try
 			{
 				p = Start(strTool, strArgs, false);
@@ -49,16 +52,18 @@ namespace AudioSoundEditor
 			{
 				return -1;
 			}
+			if (aborted != null)
+				new Thread(() =>
+				{
+					// the abort is looked at while the tool runs, whether it writes or not
+					while (!p.WaitForExit(100))
+						if (aborted())
+							try { p.Kill(); } catch (InvalidOperationException) { }
+				}) { IsBackground = true }.Start();
 			StringBuilder line = new StringBuilder();
 			int c;
 			while ((c = p.StandardError.Read()) >= 0)
 			{
-				if (aborted != null && aborted())
-				{
-					try { p.Kill(); } catch (InvalidOperationException) { }
-					p.WaitForExit();
-					return -1;
-				}
 				if (c == '\r' || c == '\n')
 				{
 					if (line.Length > 0 && onLine != null)
@@ -69,7 +74,7 @@ namespace AudioSoundEditor
 					line.Append((char)c);
 			}
 			p.WaitForExit();
-			return p.ExitCode;
+			return aborted != null && aborted() ? -1 : p.ExitCode;
 		}
 
 		/// <summary>

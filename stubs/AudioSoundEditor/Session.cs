@@ -47,12 +47,14 @@ namespace AudioSoundEditor
 			return EncodeSamples(m_session, m_nSessionRate, m_nSessionChannels, nSamplerate, nChannels, strPathname);
 		}
 
-		internal enumErrorCodes EncodeSamples(float[] samples, int nSourceRate, int nSourceChannels, int nSamplerate, int nChannels, string strPathname)
+		/// <summary>strLayout, where given, is ffmpeg's name of the samples' channel layout; the file keeps it when it keeps their channels.</summary>
+		internal enumErrorCodes EncodeSamples(float[] samples, int nSourceRate, int nSourceChannels, int nSamplerate, int nChannels, string strPathname, string strLayout = null)
 		{
 			string raw = Media.WriteRaw(samples);
 			try
 			{
-				return Encode("-f f32le -ar " + nSourceRate + " -ac " + nSourceChannels + " -i " + Media.Path(raw), nSamplerate, nChannels, strPathname, null, null);
+				return Encode("-f f32le -ar " + nSourceRate + (strLayout != null ? " -ch_layout " + strLayout : " -ac " + nSourceChannels) + " -i " + Media.Path(raw),
+					nSamplerate, nChannels, strPathname, null, null, nChannels == nSourceChannels ? strLayout : null);
 			}
 			finally
 			{

@@ -6,11 +6,11 @@ using System.IO;
 
 namespace AudioSoundEditor
 {
-	public enum enumSapiVoiceAttributes { eSapiVoiceAttributeNAME, eSapiVoiceAttributeAGE, eSapiVoiceAttributeGENDER, eSapiVoiceAttributeVENDOR, eSapiVoiceAttributeLANGUAGE }
+	public enum enumSapiVoiceAttributes { eSapiVoiceAttributeNAME, eSapiVoiceAttributeAGE, eSapiVoiceAttributeVENDOR, eSapiVoiceAttributeLANGUAGE }
 
 	public partial class AudioSoundEditor
 	{
-		/// <summary>Each voice: name, age, gender, language, espeak-ng voice file.</summary>
+		/// <summary>Each voice: name, age, language, espeak-ng voice file.</summary>
 		static List<string[]> s_voices;
 
 		internal static List<string[]> Voices()
@@ -28,7 +28,7 @@ namespace AudioSoundEditor
 					// Pty, Language, Age/Gender, VoiceName, File, Other languages
 					string[] col = lines[i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 					if (col.Length >= 5)
-						voices.Add(new[] { col[3], col[2].Split('/')[0], col[2].Split('/')[1], col[1], col[4] });
+						voices.Add(new[] { col[3], col[2].Split('/')[0], col[1], col[4] });
 				}
 			}
 			catch (System.ComponentModel.Win32Exception)
@@ -52,9 +52,8 @@ namespace AudioSoundEditor
 			{
 				case enumSapiVoiceAttributes.eSapiVoiceAttributeNAME: return voice[0];
 				case enumSapiVoiceAttributes.eSapiVoiceAttributeAGE: return voice[1];
-				case enumSapiVoiceAttributes.eSapiVoiceAttributeGENDER: return voice[2];
 				case enumSapiVoiceAttributes.eSapiVoiceAttributeVENDOR: return "eSpeak NG";
-				default: return voice[3];
+				default: return voice[2];
 			}
 		}
 
@@ -64,7 +63,7 @@ namespace AudioSoundEditor
 			if (nVoice < 0 || nVoice >= Voices().Count || (bIsFile && !File.Exists(strText.Replace('\\', '/'))))
 				return null;
 			string wav = Path.GetTempFileName();
-			string args = "-v " + Voices()[nVoice][4] + " -w " + Media.Path(wav) + " " + (bIsFile ? "-f " + Media.Path(strText) : "-- " + Media.Quote(strText));
+			string args = "-v " + Voices()[nVoice][3] + " -w " + Media.Path(wav) + " " + (bIsFile ? "-f " + Media.Path(strText) : "-- " + Media.Quote(strText));
 			return Media.Run("espeak-ng", args, null, null) == 0 ? wav : null;
 		}
 	}

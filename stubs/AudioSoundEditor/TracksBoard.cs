@@ -491,7 +491,8 @@ namespace AudioSoundEditor
 			float[] mix = Mix(nSamplerate);
 			if (mix == null)
 				return enumErrorCodes.ERR_CANNOT_DECODE;
-			return m_editor.EncodeSamples(mix, nSamplerate, m_nSpeakers, nSamplerate, nChannels, strPathname);
+			// ffmpeg's default 4-channel layout is 4.0 (FC, BC): 4 speakers are quad (BL, BR)
+			return m_editor.EncodeSamples(mix, nSamplerate, m_nSpeakers, nSamplerate, nChannels, strPathname, m_nSpeakers == 4 ? "quad" : null);
 		}
 
 		/// <summary>The session's speakers: FL FR, then FC LFE (6, 8), BL BR, SL SR (8).</summary>
