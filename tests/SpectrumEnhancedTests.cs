@@ -120,6 +120,7 @@ public class SpectrumEnhancedTests : IDisposable
 	{
 		form.ClientSize = new System.Drawing.Size(form.PictureSpectrum.Left + 700, form.PictureSpectrum.Top + 300);
 		Assert.Equal(new System.Drawing.Size(700, 300), form.PictureSpectrum.Size);
+		Assert.True(form.PictureSpectrum.Visible);   // the spectrum's window, made inside it, shows
 		Assert.All(Bars(), b => Assert.Equal(300, b.Height));
 		Assert.Equal(form.PictureLeftChan.Bounds, Bars()[0].Bounds);
 	}

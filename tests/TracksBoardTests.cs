@@ -124,12 +124,15 @@ public class TracksBoardTests : IDisposable
 		bool bStillOpen = false;
 		Open(form.CommandAddSpeech, f =>
 		{
+			((FormSpeech)f).TextOffset.Text = "";
+			((FormSpeech)f).CommandOK.PerformClick();
+			((FormSpeech)f).TextOffset.Text = "0";
 			((FormSpeech)f).TextSpeechString.Text = "";
 			((FormSpeech)f).CommandOK.PerformClick();
 			bStillOpen = f.Visible;
 			((FormSpeech)f).CommandCancel.PerformClick();
 		});
-		Assert.Equal("Please enter a string of text to speech or a pathname", Ui.Messages.Single());
+		Assert.Equal(new[] { "Please enter a number for the amplitude and the offset", "Please enter a string of text to speech or a pathname" }, Ui.Messages);
 		Assert.True(bStillOpen);
 		Assert.Empty(form.ListItems.Items);
 
@@ -214,8 +217,10 @@ public class TracksBoardTests : IDisposable
 		Open(form.CommandStretch, f =>
 		{
 			Ui.Click(f, "buttonReduce5000");
+			shown = new[] { Ui.Find<TextBox>(f, "TextStretchedDuration").Text };
 			Ui.Click(f, "CommandOK");
 		});
+		Assert.Equal(new[] { "3000" }, shown);   // a step below zero is not taken
 		int ms = 0, speed = 0;
 		AudioSoundEditorOf(form).DisplayTracksBoard.ItemDurationGet(1, ref ms, ref speed);
 		Assert.Equal(new[] { 3000, 33 }, new[] { ms, speed });
@@ -244,6 +249,12 @@ public class TracksBoardTests : IDisposable
 
 		VolumePoint(1, v =>
 		{
+			v.TextAmplitude.Text = "";
+			v.CommandVerify.PerformClick();
+			v.TextOffset.Text = "";
+			v.CommandOK.PerformClick();
+			Assert.True(v.Visible);
+			v.TextAmplitude.Text = "100";
 			Ui.Find<TextBox>(v, "TextOffset").Text = "2500";
 			Ui.Answer = DialogResult.No;
 			v.CommandOK.PerformClick();
@@ -252,7 +263,8 @@ public class TracksBoardTests : IDisposable
 			Ui.Find<TextBox>(v, "TextAmplitude").Text = "0";
 			v.CommandOK.PerformClick();
 		});
-		Assert.StartsWith("The chosen offset is invalid", Ui.Messages.Single());
+		Assert.Equal(new[] { "Please enter a number for the amplitude", "Please enter a number for the amplitude and the offset" }, Ui.Messages.Take(2));
+		Assert.StartsWith("The chosen offset is invalid", Ui.Messages.Last());
 		string linear = Export(0);
 		Assert.InRange(Rms(linear, 1, 0.55, 0.1), 0.028, 0.034);   // half way down the fade, linear: half the sine's 0.0625
 		Assert.True(Rms(linear, 1, 1.15, 0.1) < 0.005);

@@ -469,8 +469,9 @@ namespace VideoClipAudioExtractor
 		//Called right before extraction start
 		private void audioSoundEditor1_AudioExtractFromVideoStart(object sender, System.EventArgs e)
 		{
-			// Resets the progress display so a finished or aborted earlier run does not leave an
-			// old value.
+			// Resets the progress display and the abort flag so a finished or aborted earlier run
+			// does not leave an old value.
+			this.m_bAborted = false;
 			this.labelExtracting.Text = "Extracting audio track: 0%";
 			this.labelExtracting.Visible = true;
 			

@@ -439,7 +439,6 @@ namespace TracksBoard
 			{
 
 				TextOffset.Text= m_nSessionOffsetMs.ToString();
-				return;
 			}
 			else
 			{
@@ -526,13 +525,20 @@ namespace TracksBoard
 		void CommandOK_Click(System.Object sender, System.EventArgs e)
 		{
 			
-			float fAmplitude= System.Convert.ToSingle(TextAmplitude.Text);
+			float fAmplitude;
+			int nMsOffset;
+			// The digits-only style still lets a box be left empty: the form stays open until
+			// both hold a number.
+			if (!float.TryParse(TextAmplitude.Text, out fAmplitude) || !int.TryParse(TextOffset.Text, out nMsOffset))
+			{
+				MessageBox.Show("Please enter a number for the amplitude and the offset");
+				this.DialogResult= System.Windows.Forms.DialogResult.None;
+				return;
+			}
 			// This reverses the load conversion: "75" becomes 0.75 before being passed to the
 			// engine.
 			fAmplitude= fAmplitude / 100.0f;
 			
-			
-			int nMsOffset= System.Convert.ToInt32(TextOffset.Text);
 			
 			int nRet= 0;
 			
@@ -676,10 +682,12 @@ namespace TracksBoard
 			formSpeakers.m_nSpeaker = m_nSpeaker;
 			if (formSpeakers.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
 			{
+				formSpeakers.Dispose();
 				return;
 			}
 			// The speaker choice is copied back only when the speakers dialog is not cancelled.
 			m_nSpeaker = formSpeakers.m_nSpeaker;
+			formSpeakers.Dispose();
 		}
 	}
 }

@@ -52,21 +52,24 @@ namespace TracksBoard
 
 		private void buttonReduce500_Click(object sender, EventArgs e)
 		{
-			// No lower bound is applied to these steps. For example, 1200 minus 5000 gives -3800,
-			// which OK passes on unchanged.
-			this.m_nDurationMs -= 500;
+			// A step is taken only while the duration stays above zero: 1200 stays 1200 on a 5000
+			// step, as the stretch takes no duration of zero or less.
+			if (this.m_nDurationMs > 500)
+				this.m_nDurationMs -= 500;
 			this.TextStretchedDuration.Text = m_nDurationMs.ToString();
 		}
 
 		private void buttonReduce1000_Click(object sender, EventArgs e)
 		{
-			this.m_nDurationMs -= 1000;
+			if (this.m_nDurationMs > 1000)
+				this.m_nDurationMs -= 1000;
 			this.TextStretchedDuration.Text = m_nDurationMs.ToString();
 		}
 
 		private void buttonReduce5000_Click(object sender, EventArgs e)
 		{
-			this.m_nDurationMs -= 5000;
+			if (this.m_nDurationMs > 5000)
+				this.m_nDurationMs -= 5000;
 			this.TextStretchedDuration.Text = m_nDurationMs.ToString();
 		}
 

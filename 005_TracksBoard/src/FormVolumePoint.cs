@@ -176,7 +176,15 @@ namespace TracksBoard
 			AudioSoundEditor.enumErrorCodes enumErrorCodes = default(AudioSoundEditor.enumErrorCodes);
 
             //set the position
-            int nPosition = System.Convert.ToInt32(TextOffset.Text);
+            int nPosition;
+            float fAmplitude;
+            // The digits-only style still lets a box be left empty: nothing is saved and the
+            // dialog stays open until both hold a number.
+            if (!int.TryParse(TextOffset.Text, out nPosition) || !float.TryParse(TextAmplitude.Text, out fAmplitude))
+            {
+                MessageBox.Show("Please enter a number for the amplitude and the offset");
+                return;
+            }
             enumErrorCodes = audioSoundEditor1.DisplayTracksBoard.ItemVolumePointPositionSet(m_nUniqueId, m_nIndex, nPosition, false);
 			// Only this error code prompts; any other result is ignored and saving continues.
 			// Answering No returns before amplitude, name and curve are saved, and the dialog
@@ -190,7 +198,6 @@ namespace TracksBoard
 			}
 
             //set the amplitude
-            float fAmplitude = System.Convert.ToSingle(TextAmplitude.Text);
            audioSoundEditor1.DisplayTracksBoard.ItemVolumePointAmplitudeSet(m_nUniqueId, m_nIndex, fAmplitude / (float)100, false);
             
 			//name
@@ -253,7 +260,12 @@ namespace TracksBoard
             audioSoundEditor1.DisplayTracksBoard.ItemVolumePointCountGet(m_nUniqueId, ref nVolumePointsCount);
 
 			//the amplitude type filled by user
-			float fAmplitude = System.Convert.ToSingle(TextAmplitude.Text);
+			float fAmplitude;
+			if (!float.TryParse(TextAmplitude.Text, out fAmplitude))
+			{
+				MessageBox.Show("Please enter a number for the amplitude");
+				return;
+			}
             fAmplitude /= (float)100;
 
 			//comparison between volume points, in order to know how the curve goes
