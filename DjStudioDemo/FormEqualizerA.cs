@@ -13,7 +13,7 @@ namespace DjStudioDemo
 	{
 		/// <summary>
 		/// These gain limits apply to every slider. Slider values stay within them and are passed
-		/// on as band gains, only cast to float.
+		/// on as band gains.
 		/// </summary>
 		private const int DSFXPARAMEQ_GAIN_MIN = -15;
 		private const int DSFXPARAMEQ_GAIN_MAX = 15;
@@ -123,52 +123,52 @@ namespace DjStudioDemo
 		{
 			// Sends this band's new gain on every slide, whether or not the equalizer is switched
 			// on.
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[0], (float)GSlider_Equal_0.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[0], GSlider_Equal_0.Value);
 		}
 
 		private void GSlider_Equal_1_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[1], (float)GSlider_Equal_1.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[1], GSlider_Equal_1.Value);
 		}
 
 		private void GSlider_Equal_2_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[2], (float)GSlider_Equal_2.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[2], GSlider_Equal_2.Value);
 		}
 
 		private void GSlider_Equal_3_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[3], (float)GSlider_Equal_3.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[3], GSlider_Equal_3.Value);
 		}
 
 		private void GSlider_Equal_4_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[4], (float)GSlider_Equal_4.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[4], GSlider_Equal_4.Value);
 		}
 
 		private void GSlider_Equal_5_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[5], (float)GSlider_Equal_5.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[5], GSlider_Equal_5.Value);
 		}
 
 		private void GSlider_Equal_6_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[6], (float)GSlider_Equal_6.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[6], GSlider_Equal_6.Value);
 		}
 
 		private void GSlider_Equal_7_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[7], (float)GSlider_Equal_7.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[7], GSlider_Equal_7.Value);
 		}
 
 		private void GSlider_Equal_8_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[8], (float)GSlider_Equal_8.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[8], GSlider_Equal_8.Value);
 		}
 
 		private void GSlider_Equal_9_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[9], (float)GSlider_Equal_9.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[9], GSlider_Equal_9.Value);
 		}
 
 		private void CheckEnableEQ_CheckedChanged(System.Object sender, System.EventArgs e)
@@ -197,7 +197,7 @@ namespace DjStudioDemo
 						// Each band starts at its slider's current gain, so positions set before
 						// the first enable take effect. The value 12 is passed unchanged for every
 						// band.
-						frmMain.audioDjStudio1.Effects.EqualizerBandAdd(frmMain.PLAYER1, this.m_tableFrequencies[i], 12, (float)this.m_tableSliders[i].Value);
+						frmMain.audioDjStudio1.Effects.EqualizerBandAdd(frmMain.PLAYER1, this.m_tableFrequencies[i], 12, this.m_tableSliders[i].Value);
 					}
 				}
 
@@ -227,7 +227,7 @@ namespace DjStudioDemo
 				// Each band's gain is sent right after its slider is set, so the player and the
 				// slider both end at 0.
 				this.m_tableSliders[i].Value = 0;
-				frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[i], (float)m_tableSliders[i].Value);
+				frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER1, m_tableFrequencies[i], m_tableSliders[i].Value);
 			}
 		}
 

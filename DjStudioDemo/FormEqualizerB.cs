@@ -96,61 +96,61 @@ namespace DjStudioDemo
 		{
 			// The band is addressed by its frequency, so this value must match the one passed to
 			// EqualizerBandAdd, or the gain goes to no existing band.
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[0], (float) GSlider_Equal_0.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[0], GSlider_Equal_0.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_1_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[1], (float) GSlider_Equal_1.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[1], GSlider_Equal_1.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_2_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[2], (float) GSlider_Equal_2.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[2], GSlider_Equal_2.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_3_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[3], (float) GSlider_Equal_3.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[3], GSlider_Equal_3.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_4_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[4], (float) GSlider_Equal_4.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[4], GSlider_Equal_4.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_5_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[5], (float) GSlider_Equal_5.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[5], GSlider_Equal_5.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_6_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[6], (float) GSlider_Equal_6.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[6], GSlider_Equal_6.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_7_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[7], (float) GSlider_Equal_7.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[7], GSlider_Equal_7.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_8_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[8], (float) GSlider_Equal_8.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[8], GSlider_Equal_8.Value);
 		}
 
 		//Slide events do modify the sliders values, frequencies and gain for the EQ band associated by DX
 		private void GSlider_Equal_9_Slide(System.Object sender, System.EventArgs e)
 		{
-			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[9], (float) GSlider_Equal_9.Value);
+			frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2,m_tableFrequencies[9], GSlider_Equal_9.Value);
 		}
 		
 		/// <summary>
@@ -172,7 +172,7 @@ namespace DjStudioDemo
 					{
                         // Each band starts at the slider's current position, so gains chosen
                         // before enabling are kept.
-                        frmMain.audioDjStudio1.Effects.EqualizerBandAdd(frmMain.PLAYER2, m_tableFrequencies[i], 12, (float)m_tableSliders[i].Value);
+                        frmMain.audioDjStudio1.Effects.EqualizerBandAdd(frmMain.PLAYER2, m_tableFrequencies[i], 12, m_tableSliders[i].Value);
 					}							
 				}
 
@@ -194,7 +194,7 @@ namespace DjStudioDemo
 				// Each slider is moved to 0 dB and that gain is sent to its band at the same
 				// index.
 				m_tableSliders[i].Value = 0;
-                frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2, m_tableFrequencies[i], (float)m_tableSliders[i].Value);
+                frmMain.audioDjStudio1.Effects.EqualizerBandGainSet(frmMain.PLAYER2, m_tableFrequencies[i], m_tableSliders[i].Value);
 			}
 		}
 

@@ -424,7 +424,7 @@ namespace SpectrumEnhanced
             }
 
             nPosition = audioSoundEditor1.GetPlaybackPosition();
-            LabelSoundPosition.Text = "Sound position: " + audioSoundEditor1.FromMsToFormattedTimeExt((double)nPosition, true, true, ":", ".", 3);
+            LabelSoundPosition.Text = "Sound position: " + audioSoundEditor1.FromMsToFormattedTimeExt(nPosition, true, true, ":", ".", 3);
 
         }
 
@@ -502,8 +502,8 @@ namespace SpectrumEnhanced
 
         private void audioSoundEditor1_VUMeterValueChange(object sender, VUMeterValueChangeEventArgs e)
         {
-            audioSoundEditor1.GraphicBarsManager.SetValue(m_hWndVuMeterLeft, (int)e.nPeakLeft);
-            audioSoundEditor1.GraphicBarsManager.SetValue(m_hWndVuMeterRight, (int)e.nPeakRight);
+            audioSoundEditor1.GraphicBarsManager.SetValue(m_hWndVuMeterLeft, e.nPeakLeft);
+            audioSoundEditor1.GraphicBarsManager.SetValue(m_hWndVuMeterRight, e.nPeakRight);
         }
 
         private void CommandGeneral_Click(object sender, EventArgs e)

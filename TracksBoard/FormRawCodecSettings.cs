@@ -62,7 +62,7 @@ namespace TracksBoard
 		{
 			for (short m_nCount = 0; m_nCount <= audioSoundEditor1.EncodeFormats.RAW.GetEncodeModesCount() - 1; m_nCount++)
 			{
-				ComboEncodeModes.Items.Add(audioSoundEditor1.EncodeFormats.RAW.GetEncodeModeDesc(Convert.ToInt16(m_nCount)));
+				ComboEncodeModes.Items.Add(audioSoundEditor1.EncodeFormats.RAW.GetEncodeModeDesc(m_nCount));
 			}
 			ComboEncodeModes.SelectedIndex = 0;
 			ComboSampleRates.Items.Add("6000");

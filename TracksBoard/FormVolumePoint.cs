@@ -198,7 +198,7 @@ namespace TracksBoard
 			}
 
             //set the amplitude
-           audioSoundEditor1.DisplayTracksBoard.ItemVolumePointAmplitudeSet(m_nUniqueId, m_nIndex, fAmplitude / (float)100, false);
+           audioSoundEditor1.DisplayTracksBoard.ItemVolumePointAmplitudeSet(m_nUniqueId, m_nIndex, fAmplitude / 100, false);
             
 			//name
             audioSoundEditor1.DisplayTracksBoard.ItemVolumePointFriendlyNameSet(m_nUniqueId, m_nIndex, TextName.Text);
@@ -266,7 +266,7 @@ namespace TracksBoard
 				MessageBox.Show("Please enter a number for the amplitude");
 				return;
 			}
-            fAmplitude /= (float)100;
+            fAmplitude /= 100;
 
 			//comparison between volume points, in order to know how the curve goes
 			bool bFadeIn;

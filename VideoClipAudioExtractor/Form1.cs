@@ -488,7 +488,7 @@ namespace VideoClipAudioExtractor
 			this.labelExtracting.Text = "Extracting audio track: " + e.nPercentage + "%";
 			// The progress bar keeps its default 0 to 100 range, so the percentage is used as it
 			// is. A value outside that range throws.
-			this.progressBar1.Value = (int)e.nPercentage;
+			this.progressBar1.Value = e.nPercentage;
 		}
 
 		//Extraction is complete
