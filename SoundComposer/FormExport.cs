@@ -124,29 +124,29 @@ namespace SoundComposer
 
         private void CommandOK_Click(object sender, EventArgs e)
         {
-            AudioSoundEditor.enumEncodingFormats LResultingFormats = 0;
+            AudioSoundEditor.enumEncodingFormats eFormat = 0;
             switch (this.ComboFormats.SelectedIndex)
             {
                 case 0:
-                    LResultingFormats = AudioSoundEditor.enumEncodingFormats.wavFormat;
+                    eFormat = AudioSoundEditor.enumEncodingFormats.wavFormat;
                     break;
                 case 1:
-                    LResultingFormats = AudioSoundEditor.enumEncodingFormats.mp3Format;
+                    eFormat = AudioSoundEditor.enumEncodingFormats.mp3Format;
                     break;
                 case 2:
-                    LResultingFormats = AudioSoundEditor.enumEncodingFormats.wmaFormat;
+                    eFormat = AudioSoundEditor.enumEncodingFormats.wmaFormat;
                     break;
                 case 3:
-                    LResultingFormats = AudioSoundEditor.enumEncodingFormats.oggFormat;
+                    eFormat = AudioSoundEditor.enumEncodingFormats.oggFormat;
                     break;
             }
             // Personal resolves to the user's documents folder. The extension is added per format
             // below, for example <Documents>\SoundComposer.ogg.
             m_strExportPathname = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\SoundComposer";
-            switch (LResultingFormats)
+            switch (eFormat)
             {
                 case AudioSoundEditor.enumEncodingFormats.wavFormat:
-                    this.audioSoundEditor1.EncodeFormats.FormatToUse = LResultingFormats;
+                    this.audioSoundEditor1.EncodeFormats.FormatToUse = eFormat;
                     this.audioSoundEditor1.EncodeFormats.WAV.EncodeMode = AudioSoundEditor.enumWavEncodeModes.NoTag;
                     m_strExportPathname += ".wav";
                     break;
@@ -167,14 +167,14 @@ namespace SoundComposer
                             this.m_nResampleChannels = 2;
                         }                        
                     }
-                    this.audioSoundEditor1.EncodeFormats.FormatToUse = LResultingFormats;
+                    this.audioSoundEditor1.EncodeFormats.FormatToUse = eFormat;
                     this.audioSoundEditor1.EncodeFormats.MP3.EncodeMode = AudioSoundEditor.enumMp3EncodeModes.CBR;
                     // The Stereo preset is applied to every MP3 export, mono sessions included.
                     this.audioSoundEditor1.EncodeFormats.MP3.Preset = AudioSoundEditor.enumMp3EncodePresets.Stereo;
                     m_strExportPathname += ".mp3";
                     break;
                 case AudioSoundEditor.enumEncodingFormats.wmaFormat:
-                    this.audioSoundEditor1.EncodeFormats.FormatToUse = LResultingFormats;
+                    this.audioSoundEditor1.EncodeFormats.FormatToUse = eFormat;
                     this.audioSoundEditor1.EncodeFormats.WMA.EncodeMode = AudioSoundEditor.enumWmaEncodeModes.BitrateFixedCBR;
                     // 48000 and 44100 Hz get a CBR of 128000. Every other rate, such as 22050 or
                     // 11025, gets 32000.
@@ -193,7 +193,7 @@ namespace SoundComposer
                     m_strExportPathname += ".wma";
                     break;
                 case AudioSoundEditor.enumEncodingFormats.oggFormat:
-                    this.audioSoundEditor1.EncodeFormats.FormatToUse = LResultingFormats;
+                    this.audioSoundEditor1.EncodeFormats.FormatToUse = eFormat;
                     this.audioSoundEditor1.EncodeFormats.OGG.EncodeMode = AudioSoundEditor.enumOggEncodeModes.VBR;
                     // OGG uses a variable bitrate steered by a quality value of 5 rather than a
                     // fixed bitrate.

@@ -60,9 +60,9 @@ namespace TracksBoard
 
 		private void FormRawCodecSettings_Load(object sender, EventArgs e)
 		{
-			for (short m_nCount = 0; m_nCount <= audioSoundEditor1.EncodeFormats.RAW.GetEncodeModesCount() - 1; m_nCount++)
+			for (short i = 0; i <= audioSoundEditor1.EncodeFormats.RAW.GetEncodeModesCount() - 1; i++)
 			{
-				ComboEncodeModes.Items.Add(audioSoundEditor1.EncodeFormats.RAW.GetEncodeModeDesc(m_nCount));
+				ComboEncodeModes.Items.Add(audioSoundEditor1.EncodeFormats.RAW.GetEncodeModeDesc(i));
 			}
 			ComboEncodeModes.SelectedIndex = 0;
 			ComboSampleRates.Items.Add("6000");

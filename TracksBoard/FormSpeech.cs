@@ -485,9 +485,9 @@ namespace TracksBoard
 				audioSoundEditor1.DisplayTracksBoard.ItemOffsetGet(m_nUniqueId, ref nMsOffset);
 				TextOffset.Text= System.Convert.ToString(nMsOffset);
 			
-				bool bMuteStateGet = false;
-				audioSoundEditor1.DisplayTracksBoard.ItemMuteStateGet(m_nUniqueId, ref bMuteStateGet);
-				checkBoxMuted.Checked = bMuteStateGet;
+				bool bMuted = false;
+				audioSoundEditor1.DisplayTracksBoard.ItemMuteStateGet(m_nUniqueId, ref bMuted);
+				checkBoxMuted.Checked = bMuted;
 				audioSoundEditor1.DisplayTracksBoard.ItemSpeakerGet(m_nUniqueId, ref m_nSpeaker);
 			}
 			

@@ -102,13 +102,13 @@ namespace TracksBoard
                 m_nCurveDesignerId = audioSoundEditorUtil.Effects.CurveDesigner.Create(this.Handle, Picture1.Left, Picture1.Top, Picture1.Width, Picture1.Height);
 
                 //set bFadeIn according to the graphical output and the amplitude difference with next volume point
-                AudioSoundEditor.CURVE_DESIGNER_SETTINGS audioSoundEditorSettings;
-                audioSoundEditorSettings = new AudioSoundEditor.CURVE_DESIGNER_SETTINGS();
+                AudioSoundEditor.CURVE_DESIGNER_SETTINGS curveDesignerSettings;
+                curveDesignerSettings = new AudioSoundEditor.CURVE_DESIGNER_SETTINGS();
                 // Read, change one field, write back, so the designer's other graphical settings
                 // are kept.
-                audioSoundEditorUtil.Effects.CurveDesigner.GetGraphicalSettings(m_nCurveDesignerId, ref audioSoundEditorSettings);
-                audioSoundEditorSettings.bFadeIn = bFadeIn;
-                audioSoundEditorUtil.Effects.CurveDesigner.SetGraphicalSettings(m_nCurveDesignerId, audioSoundEditorSettings);
+                audioSoundEditorUtil.Effects.CurveDesigner.GetGraphicalSettings(m_nCurveDesignerId, ref curveDesignerSettings);
+                curveDesignerSettings.bFadeIn = bFadeIn;
+                audioSoundEditorUtil.Effects.CurveDesigner.SetGraphicalSettings(m_nCurveDesignerId, curveDesignerSettings);
             }
 
             //continue filling controls
@@ -173,7 +173,7 @@ namespace TracksBoard
 
 		private void CommandOK_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			AudioSoundEditor.enumErrorCodes enumErrorCodes = default(AudioSoundEditor.enumErrorCodes);
+			AudioSoundEditor.enumErrorCodes nRet = default(AudioSoundEditor.enumErrorCodes);
 
             //set the position
             int nPosition;
@@ -185,11 +185,11 @@ namespace TracksBoard
                 MessageBox.Show("Please enter a number for the amplitude and the offset");
                 return;
             }
-            enumErrorCodes = audioSoundEditor1.DisplayTracksBoard.ItemVolumePointPositionSet(m_nUniqueId, m_nIndex, nPosition, false);
+            nRet = audioSoundEditor1.DisplayTracksBoard.ItemVolumePointPositionSet(m_nUniqueId, m_nIndex, nPosition, false);
 			// Only this error code prompts; any other result is ignored and saving continues.
 			// Answering No returns before amplitude, name and curve are saved, and the dialog
 			// stays open.
-			if (enumErrorCodes == AudioSoundEditor.enumErrorCodes.AUDIOSOUNDEDITOR_ERROR_DRAGGINGLIST_NEXT_OFFSET)
+			if (nRet == AudioSoundEditor.enumErrorCodes.AUDIOSOUNDEDITOR_ERROR_DRAGGINGLIST_NEXT_OFFSET)
 			{
                 if (MessageBox.Show("The chosen offset is invalid: do you want to ignore its setting and go ahead?", "Invalid position", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                 {
@@ -293,16 +293,16 @@ namespace TracksBoard
                     bFadeIn = false;
                 }
 
-                AudioSoundEditor.CURVE_DESIGNER_SETTINGS audioSoundEditorSettings;
-                audioSoundEditorSettings = new AudioSoundEditor.CURVE_DESIGNER_SETTINGS();
-                audioSoundEditorUtil.Effects.CurveDesigner.GetGraphicalSettings(m_nCurveDesignerId, ref audioSoundEditorSettings);
+                AudioSoundEditor.CURVE_DESIGNER_SETTINGS curveDesignerSettings;
+                curveDesignerSettings = new AudioSoundEditor.CURVE_DESIGNER_SETTINGS();
+                audioSoundEditorUtil.Effects.CurveDesigner.GetGraphicalSettings(m_nCurveDesignerId, ref curveDesignerSettings);
 
 				//check if it's really different
-				if (audioSoundEditorSettings.bFadeIn != bFadeIn)
+				if (curveDesignerSettings.bFadeIn != bFadeIn)
 				{
 					//yes it is, so let's also change graphical settings and re-draw
-					audioSoundEditorSettings.bFadeIn = bFadeIn;
-                    audioSoundEditorUtil.Effects.CurveDesigner.SetGraphicalSettings(m_nCurveDesignerId, audioSoundEditorSettings);
+					curveDesignerSettings.bFadeIn = bFadeIn;
+                    audioSoundEditorUtil.Effects.CurveDesigner.SetGraphicalSettings(m_nCurveDesignerId, curveDesignerSettings);
                     audioSoundEditorUtil.Effects.CurveDesigner.Refresh(m_nCurveDesignerId);
 
 					//since the change of settings might have also changed the outcomes, re-fill the labels
