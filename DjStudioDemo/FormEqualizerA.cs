@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AudioDjStudioF4;
-using System.Text;
+
 namespace DjStudioDemo
 {
 	/// <summary>
@@ -80,11 +80,12 @@ namespace DjStudioDemo
 			DirectX8Installed = frmMain.audioDjStudio1.IsDirectX8Available();
 			if (!DirectX8Installed)
 			{
-				this.CheckEnableEQ.Text          = "Not available";
+				this.CheckEnableEQ.Text = "Not available";
 				this.CheckEnableEQ.Enabled = false;
 				for (i = 0; i <= 9; i++)
 				{
-					this.m_tableSliders[i].Enabled = false;			}
+					this.m_tableSliders[i].Enabled = false;
+				}
 			}
 
 			//

@@ -37,7 +37,6 @@ namespace SpectrumEnhanced
         private bool m_bCanAccessSpectrum = false;
 
 
-        // == ctor ==
         public FormMain()
         {
             InitializeComponent();

@@ -11,17 +11,15 @@ namespace TracksBoard
 	/// </summary>
 	public class FormSpeech : System.Windows.Forms.Form
 	{
-		
-		
-		
-	const int GWL_STYLE = -16;
-    const int ES_NUMBER = 0x2000;
-    [DllImport("user32.dll")]
-    public static extern int SetWindowLong(IntPtr window, int index, int value);
+		const int GWL_STYLE = -16;
+		const int ES_NUMBER = 0x2000;
+		[DllImport("user32.dll")]
+		public static extern int SetWindowLong(IntPtr window, int index, int value);
 
-    [DllImport("user32.dll")]
-    public static extern int GetWindowLong(IntPtr window, int index);
-	    public FormSpeech()
+		[DllImport("user32.dll")]
+		public static extern int GetWindowLong(IntPtr window, int index);
+
+		public FormSpeech()
 		{
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();

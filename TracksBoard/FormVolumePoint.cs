@@ -155,7 +155,7 @@ namespace TracksBoard
             }
 
             //make the TextOffset and TextAmplitude boxes accept numbers only
-            int  iStyle;
+            int iStyle;
 		
 			//retrieve the window style
 			iStyle = GetWindowLong(TextOffset.Handle, GWL_STYLE);
@@ -198,7 +198,7 @@ namespace TracksBoard
 			}
 
             //set the amplitude
-           audioSoundEditor1.DisplayTracksBoard.ItemVolumePointAmplitudeSet(m_nUniqueId, m_nIndex, fAmplitude / 100, false);
+            audioSoundEditor1.DisplayTracksBoard.ItemVolumePointAmplitudeSet(m_nUniqueId, m_nIndex, fAmplitude / 100, false);
             
 			//name
             audioSoundEditor1.DisplayTracksBoard.ItemVolumePointFriendlyNameSet(m_nUniqueId, m_nIndex, TextName.Text);

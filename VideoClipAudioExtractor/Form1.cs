@@ -482,7 +482,7 @@ namespace VideoClipAudioExtractor
 			this.buttonAbort.Visible = true;
 		}
 
-		//Extractio percentage event
+		//Extraction percentage event
 		private void audioSoundEditor1_AudioExtractFromVideoPerc(object sender, AudioSoundEditor.AudioExtractFromVideoPercEventArgs e)
 		{
 			this.labelExtracting.Text = "Extracting audio track: " + e.nPercentage + "%";
